@@ -1,0 +1,8 @@
+public class ActiveAbility : Ability {
+
+	public ButtonCoolDown buttonCoolDown;
+
+	public virtual void Act ()
+	{
+	}
+}

@@ -1,0 +1,4 @@
+public class AllyAbility : Ability {
+
+	public bool isAlly;
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+namespace LANRIDOR {
+
+	public class GameManager : MonoBehaviour {
+
+		public static GameManager Instance;
+		public int money;
+		public GameObject losePanel;
+
+		private void Awake ()
+		{
+			Instance = this;
+		}
+
+		public void AddMoney (int amount)
+		{
+			money += amount;
+		}
+
+		public void Lose ()
+		{
+			losePanel.SetActive (true);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class GetAllysAbility : Ability {
+
+	public List<AllyAbility> allies = new List<AllyAbility> ();
+	public int alliesCount;
+}

@@ -1,0 +1,2 @@
+public class NeutralAbility : Ability {
+}
